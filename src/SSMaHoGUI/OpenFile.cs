@@ -193,6 +193,7 @@ class OpenFile
     /// The field order below must match the native OPENFILENAME struct, because the class is
     /// marshalled sequentially by reference. Do not reorder or add fields.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
     public class OPENFILENAME : IDisposable
     {
         public OPENFILENAME()
