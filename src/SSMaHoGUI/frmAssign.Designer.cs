@@ -49,63 +49,63 @@ namespace SSMaHoGUI
 			// 
 			this.lblOldImageName.Location = new System.Drawing.Point(3, 3);
 			this.lblOldImageName.Name = "lblOldImageName";
-			this.lblOldImageName.Size = new System.Drawing.Size(234, 16);
+			this.lblOldImageName.Size = new System.Drawing.Size(217, 16);
 			this.lblOldImageName.Text = "Old image name:";
 			// 
 			// txtOldImageName
 			// 
 			this.txtOldImageName.Location = new System.Drawing.Point(3, 19);
 			this.txtOldImageName.Name = "txtOldImageName";
-			this.txtOldImageName.Size = new System.Drawing.Size(234, 21);
+			this.txtOldImageName.Size = new System.Drawing.Size(217, 21);
 			this.txtOldImageName.TabIndex = 0;
 			// 
 			// lblOldCommandLine
 			// 
 			this.lblOldCommandLine.Location = new System.Drawing.Point(3, 43);
 			this.lblOldCommandLine.Name = "lblOldCommandLine";
-			this.lblOldCommandLine.Size = new System.Drawing.Size(234, 16);
+			this.lblOldCommandLine.Size = new System.Drawing.Size(217, 16);
 			this.lblOldCommandLine.Text = "Old command line:";
 			// 
 			// txtOldCommandLine
 			// 
 			this.txtOldCommandLine.Location = new System.Drawing.Point(3, 59);
 			this.txtOldCommandLine.Name = "txtOldCommandLine";
-			this.txtOldCommandLine.Size = new System.Drawing.Size(234, 21);
+			this.txtOldCommandLine.Size = new System.Drawing.Size(217, 21);
 			this.txtOldCommandLine.TabIndex = 1;
 			// 
 			// lblOldCurDir
 			// 
 			this.lblOldCurDir.Location = new System.Drawing.Point(3, 83);
 			this.lblOldCurDir.Name = "lblOldCurDir";
-			this.lblOldCurDir.Size = new System.Drawing.Size(234, 16);
+			this.lblOldCurDir.Size = new System.Drawing.Size(217, 16);
 			this.lblOldCurDir.Text = "Old folder:";
 			// 
 			// txtOldCurDir
 			// 
 			this.txtOldCurDir.Location = new System.Drawing.Point(3, 99);
 			this.txtOldCurDir.Name = "txtOldCurDir";
-			this.txtOldCurDir.Size = new System.Drawing.Size(234, 21);
+			this.txtOldCurDir.Size = new System.Drawing.Size(217, 21);
 			this.txtOldCurDir.TabIndex = 2;
 			// 
 			// lblNewImageName
 			// 
 			this.lblNewImageName.Location = new System.Drawing.Point(3, 123);
 			this.lblNewImageName.Name = "lblNewImageName";
-			this.lblNewImageName.Size = new System.Drawing.Size(234, 16);
+			this.lblNewImageName.Size = new System.Drawing.Size(217, 16);
 			this.lblNewImageName.Text = "New image name:";
 			// 
 			// txtNewImageName
 			// 
 			this.txtNewImageName.Location = new System.Drawing.Point(3, 139);
 			this.txtNewImageName.Name = "txtNewImageName";
-			this.txtNewImageName.Size = new System.Drawing.Size(170, 21);
+			this.txtNewImageName.Size = new System.Drawing.Size(153, 21);
 			this.txtNewImageName.TabIndex = 3;
 			// 
 			// btnBrowse
 			// 
-			this.btnBrowse.Location = new System.Drawing.Point(177, 139);
+			this.btnBrowse.Location = new System.Drawing.Point(167, 139);
 			this.btnBrowse.Name = "btnBrowse";
-			this.btnBrowse.Size = new System.Drawing.Size(60, 21);
+			this.btnBrowse.Size = new System.Drawing.Size(53, 21);
 			this.btnBrowse.TabIndex = 4;
 			this.btnBrowse.Text = "Browse";
 			this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
@@ -114,43 +114,43 @@ namespace SSMaHoGUI
 			// 
 			this.lblNewCommandLine.Location = new System.Drawing.Point(3, 163);
 			this.lblNewCommandLine.Name = "lblNewCommandLine";
-			this.lblNewCommandLine.Size = new System.Drawing.Size(234, 16);
+			this.lblNewCommandLine.Size = new System.Drawing.Size(217, 16);
 			this.lblNewCommandLine.Text = "New command line:";
 			// 
 			// txtNewCommandLine
 			// 
 			this.txtNewCommandLine.Location = new System.Drawing.Point(3, 179);
 			this.txtNewCommandLine.Name = "txtNewCommandLine";
-			this.txtNewCommandLine.Size = new System.Drawing.Size(234, 21);
+			this.txtNewCommandLine.Size = new System.Drawing.Size(217, 21);
 			this.txtNewCommandLine.TabIndex = 5;
 			// 
 			// lblNewCurDir
 			// 
 			this.lblNewCurDir.Location = new System.Drawing.Point(3, 203);
 			this.lblNewCurDir.Name = "lblNewCurDir";
-			this.lblNewCurDir.Size = new System.Drawing.Size(234, 16);
+			this.lblNewCurDir.Size = new System.Drawing.Size(217, 16);
 			this.lblNewCurDir.Text = "New folder:";
 			// 
 			// txtNewCurDir
 			// 
 			this.txtNewCurDir.Location = new System.Drawing.Point(3, 219);
 			this.txtNewCurDir.Name = "txtNewCurDir";
-			this.txtNewCurDir.Size = new System.Drawing.Size(234, 21);
+			this.txtNewCurDir.Size = new System.Drawing.Size(217, 21);
 			this.txtNewCurDir.TabIndex = 6;
 			// 
 			// chkActive
 			// 
 			this.chkActive.Location = new System.Drawing.Point(3, 243);
 			this.chkActive.Name = "chkActive";
-			this.chkActive.Size = new System.Drawing.Size(114, 20);
+			this.chkActive.Size = new System.Drawing.Size(107, 20);
 			this.chkActive.TabIndex = 7;
 			this.chkActive.Text = "Active";
 			// 
 			// chkDoNothing
 			// 
-			this.chkDoNothing.Location = new System.Drawing.Point(120, 243);
+			this.chkDoNothing.Location = new System.Drawing.Point(113, 243);
 			this.chkDoNothing.Name = "chkDoNothing";
-			this.chkDoNothing.Size = new System.Drawing.Size(114, 20);
+			this.chkDoNothing.Size = new System.Drawing.Size(107, 20);
 			this.chkDoNothing.TabIndex = 8;
 			this.chkDoNothing.Text = "Do nothing";
 			// 
@@ -158,15 +158,15 @@ namespace SSMaHoGUI
 			// 
 			this.chkMustMatchExe.Location = new System.Drawing.Point(3, 263);
 			this.chkMustMatchExe.Name = "chkMustMatchExe";
-			this.chkMustMatchExe.Size = new System.Drawing.Size(114, 20);
+			this.chkMustMatchExe.Size = new System.Drawing.Size(107, 20);
 			this.chkMustMatchExe.TabIndex = 9;
 			this.chkMustMatchExe.Text = "Must match exe";
 			// 
 			// chkUseOldExe
 			// 
-			this.chkUseOldExe.Location = new System.Drawing.Point(120, 263);
+			this.chkUseOldExe.Location = new System.Drawing.Point(113, 263);
 			this.chkUseOldExe.Name = "chkUseOldExe";
-			this.chkUseOldExe.Size = new System.Drawing.Size(114, 20);
+			this.chkUseOldExe.Size = new System.Drawing.Size(107, 20);
 			this.chkUseOldExe.TabIndex = 10;
 			this.chkUseOldExe.Text = "Use old exe";
 			// 
@@ -174,15 +174,15 @@ namespace SSMaHoGUI
 			// 
 			this.chkMustMatchCmd.Location = new System.Drawing.Point(3, 283);
 			this.chkMustMatchCmd.Name = "chkMustMatchCmd";
-			this.chkMustMatchCmd.Size = new System.Drawing.Size(114, 20);
+			this.chkMustMatchCmd.Size = new System.Drawing.Size(107, 20);
 			this.chkMustMatchCmd.TabIndex = 11;
 			this.chkMustMatchCmd.Text = "Must match cmd";
 			// 
 			// chkUseOldCmd
 			// 
-			this.chkUseOldCmd.Location = new System.Drawing.Point(120, 283);
+			this.chkUseOldCmd.Location = new System.Drawing.Point(113, 283);
 			this.chkUseOldCmd.Name = "chkUseOldCmd";
-			this.chkUseOldCmd.Size = new System.Drawing.Size(114, 20);
+			this.chkUseOldCmd.Size = new System.Drawing.Size(107, 20);
 			this.chkUseOldCmd.TabIndex = 12;
 			this.chkUseOldCmd.Text = "Use old cmd";
 			// 
@@ -190,15 +190,15 @@ namespace SSMaHoGUI
 			// 
 			this.chkMustMatchDir.Location = new System.Drawing.Point(3, 303);
 			this.chkMustMatchDir.Name = "chkMustMatchDir";
-			this.chkMustMatchDir.Size = new System.Drawing.Size(114, 20);
+			this.chkMustMatchDir.Size = new System.Drawing.Size(107, 20);
 			this.chkMustMatchDir.TabIndex = 13;
 			this.chkMustMatchDir.Text = "Must match folder";
 			// 
 			// chkUseOldDir
 			// 
-			this.chkUseOldDir.Location = new System.Drawing.Point(120, 303);
+			this.chkUseOldDir.Location = new System.Drawing.Point(113, 303);
 			this.chkUseOldDir.Name = "chkUseOldDir";
-			this.chkUseOldDir.Size = new System.Drawing.Size(114, 20);
+			this.chkUseOldDir.Size = new System.Drawing.Size(107, 20);
 			this.chkUseOldDir.TabIndex = 14;
 			this.chkUseOldDir.Text = "Use old folder";
 			// 
