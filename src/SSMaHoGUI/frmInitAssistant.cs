@@ -34,8 +34,9 @@ namespace SSMaHoGUI
 			StructReader.patchdef[] defs = m_data.GetConfiguration().pd_configuration.defs;
 			string[] lines = txtPositions.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			int[] positions = new int[lines.Length];
+			string exe = cmbExe.Text.Trim();
 
-			if (cmbExe.Text.Trim() == "")
+			if (exe == "")
 			{
 				MessageBox.Show("Enter the exe to hook!");
 				return;
@@ -54,7 +55,7 @@ namespace SSMaHoGUI
 				}
 			}
 
-			m_data.GetConfiguration().exefilename = cmbExe.Text.Trim();
+			m_data.GetConfiguration().exefilename = exe;
 			for (int i = 0; i < defs.Length; i++)
 			{
 				defs[i].flag = i < positions.Length ? (int)StructReader.PatchdefFlagSet.SS_PATCHDEF_FLAG_ACTIVE : 0;

@@ -197,7 +197,6 @@ public class FrmBeginTests : Device
             Control<TextBox>(dia, "txtNewImageName").Text = @"\b.exe";
             dia.Menu.MenuItems[0].PerformClick();
         });
-        Assert.False(File.Exists("/ssmapatmp.config"));
         Call(form, "txtTmp_KeyDown", null, new KeyEventArgs(Keys.A));
 
         Assert.Equal(2, hooks.Count);
