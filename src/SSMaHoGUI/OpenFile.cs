@@ -21,9 +21,9 @@ class OpenFile
     {
         OPENFILENAME ofn = new OPENFILENAME();
 
-        // Filter strings are NUL-separated pairs of description and pattern. StringToHLocalUni
-        // zero-fills the allocation, so the final NUL terminator is still present.
-        ofn.SetFilter("*.*\0*.*");
+        // Filter strings are NUL-separated pairs of description and pattern, and the list ends
+        // with two NULs: the last one here and the terminator that StringToHLocalUni adds.
+        ofn.SetFilter("*.*\0*.*\0");
         var ret = "";
 
         // Dispose frees every native string buffer, including on return and on the caught

@@ -76,7 +76,7 @@ public class Process
             // The field is read as 4 bytes even though it is stored in a long.
             this.pcPriClassBase = GetUInt(aData, PriClassBaseOffset);
             this.dwFlags = GetUInt(aData, dwFlagsOffset);
-            this.szExeFile = GetString(aData, ExeFileOffset, MAX_PATH);
+            this.szExeFile = GetString(aData, ExeFileOffset, MAX_PATH * 2);
             this.th32MemoryBase = GetUInt(aData, MemoryBaseOffset);
             this.th32AccessKey = GetUInt(aData, AccessKeyOffset);
         }
@@ -105,8 +105,7 @@ public class Process
 
         private static string GetString(byte[] aData, int Offset, int Length)
         {
-            // Length is passed to GetString as a byte count, so 260 bytes yields only the first
-            // 130 chars.
+            // Length is a byte count: the 520-byte name field yields its 260 chars.
             String tString = System.Text.Encoding.Unicode.GetString(aData, Offset, Length);
 
             return tString;
@@ -130,8 +129,7 @@ public class Process
 
         public string Name
         {
-            // Throws if no NUL appears within the decoded chars. Names of 130 chars or more lose
-            // their terminator.
+            // Throws if no NUL appears within the decoded chars.
             get
             { return this.szExeFile.Substring(0, this.szExeFile.IndexOf('\0')); }
         }
@@ -215,8 +213,8 @@ public class Process
     {
         IntPtr proc = OpenProcess(PROCESS_TERMINATE, false, (int)this.handle);
 
-        // OpenProcess returns null on failure, so a zero handle is not filtered out by this check.
-        if(proc != (IntPtr)INVALID_HANDLE_VALUE)
+        // OpenProcess returns null on failure.
+        if(proc != IntPtr.Zero)
         {
             TerminateProcess(proc, 0);
             CloseHandle(proc);
@@ -250,7 +248,7 @@ public class Process
             }
             catch(Exception e)
             {
-                // The snapshot is not closed when an exception leaves this block.
+                CloseToolhelp32Snapshot(handle);
                 throw new Exception("Exception: " + e.Message);
             }
 

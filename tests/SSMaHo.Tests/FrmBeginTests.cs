@@ -238,6 +238,28 @@ public class FrmBeginTests : Device
     }
 
     [Fact]
+    public void BrowseOpensTheFileChooserAndKeepsTheNameOnCancel()
+    {
+        var dia = new frmAssign(false);
+        Control<TextBox>(dia, "txtNewImageName").Text = @"\b.exe";
+        var cancel = System.Threading.Tasks.Task.Run(() =>
+        {
+            for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(100))
+                foreach (var wish in System.Diagnostics.Process.GetProcesses().Where(p => p.ProcessName.StartsWith("wish")))
+                {
+                    wish.Kill();
+                    return true;
+                }
+            return false;
+        });
+
+        Click(dia, "btnBrowse_Click");
+
+        Assert.True(cancel.Result);
+        Assert.Equal(@"\b.exe", Control<TextBox>(dia, "txtNewImageName").Text);
+    }
+
+    [Fact]
     public void CreateShortcutsWritesBothDeviceShortcuts()
     {
         var form = Loaded();
