@@ -244,12 +244,16 @@ public class FrmBeginTests : Device
         Control<TextBox>(dia, "txtNewImageName").Text = @"\b.exe";
         var cancel = System.Threading.Tasks.Task.Run(() =>
         {
-            for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(100))
-                foreach (var wish in System.Diagnostics.Process.GetProcesses().Where(p => p.ProcessName.StartsWith("wish")))
+            for (int i = 0; i < 100; i++)
+            {
+                var wish = System.Diagnostics.Process.GetProcesses().FirstOrDefault(p => p.ProcessName.StartsWith("wish"));
+                if (wish != null)
                 {
                     wish.Kill();
                     return true;
                 }
+                System.Threading.Thread.Sleep(100);
+            }
             return false;
         });
 
