@@ -190,7 +190,7 @@ public class StructReader
     /// </summary>
     public static processhooker GetSingleStruct(byte[] data, int startindex)
     {
-        var ret = new StructReader.processhooker();
+        var ret = new processhooker();
 
         int sloc = startindex;
 
@@ -224,11 +224,11 @@ public class StructReader
     /// </summary>
     private static processhooker[] GetAllStructs(byte[] data)
     {
-        var p = (int)data[1];
+        int count = data[1];
 
-        var ret = new processhooker[p];
+        var ret = new processhooker[count];
 
-        for(int i = 0; (i < p); i++)
+        for(int i = 0; i < count; i++)
         {
             ret[i] = GetSingleStruct(data, i * GetStructSize() + 672);
         }
@@ -266,36 +266,36 @@ public class StructReader
     {
         var fstr = new FileStream(filename, FileMode.Create);
         // Example: 3 rules need 3*3576 + 672 + 2 = 11402 bytes.
-        var buxx = new byte[hooks.Count * GetStructSize() + 672 + 2];
+        var buffer = new byte[hooks.Count * GetStructSize() + 672 + 2];
         int pos = 0;
 
-        buxx[pos++] = 0; // CURRENT VERSION
+        buffer[pos++] = 0; // CURRENT VERSION
         // The cast truncates, so 256 rules would be stored as a count of 0.
-        buxx[pos++] = (byte)hooks.Count;
+        buffer[pos++] = (byte)hooks.Count;
 
         // Strings are padded to exactly the field width and the extra characters are dropped. A
         // string longer than the width is cut off without warning. Example: "a.exe" becomes 55
         // chars, or 110 bytes.
-        pos+=Encoding.Unicode.GetBytes(exetohook.PadRight(55, '\0'),0,55,buxx,pos);
+        pos+=Encoding.Unicode.GetBytes(exetohook.PadRight(55, '\0'),0,55,buffer,pos);
         // The path written here is the running program's directory, not m_locConfig.ssmahopath.
-        pos+=Encoding.Unicode.GetBytes(Program.directory.PadRight(200, '\0'),0,200,buxx,pos);
+        pos+=Encoding.Unicode.GetBytes(Program.directory.PadRight(200, '\0'),0,200,buffer,pos);
 
         // Assumes all 20 patchdef entries are non-null, which CreateConfig and LoadConfig ensure.
         for(int i=0;i < defs.defs.Length;i++)
         {
             var pb = BitConverter.GetBytes(defs.defs[i].flag);
 
-            buxx[pos++] = pb[0];
-            buxx[pos++] = pb[1];
-            buxx[pos++] = pb[2];
-            buxx[pos++] = pb[3];
+            buffer[pos++] = pb[0];
+            buffer[pos++] = pb[1];
+            buffer[pos++] = pb[2];
+            buffer[pos++] = pb[3];
 
             pb = BitConverter.GetBytes(defs.defs[i].position);
 
-            buxx[pos++] = pb[0];
-            buxx[pos++] = pb[1];
-            buxx[pos++] = pb[2];
-            buxx[pos++] = pb[3];
+            buffer[pos++] = pb[0];
+            buffer[pos++] = pb[1];
+            buffer[pos++] = pb[2];
+            buffer[pos++] = pb[3];
         }
 
         for(int i = 0; i < hooks.Count; i++)
@@ -303,32 +303,32 @@ public class StructReader
             var s = hooks[i];
             var abuf = BitConverter.GetBytes(s.flags);
 
-            buxx[pos++] = abuf[0];
-            buxx[pos++] = abuf[1];
-            buxx[pos++] = abuf[2];
-            buxx[pos++] = abuf[3];
+            buffer[pos++] = abuf[0];
+            buffer[pos++] = abuf[1];
+            buffer[pos++] = abuf[2];
+            buffer[pos++] = abuf[3];
 
             // A null field throws NullReferenceException here after the file has already been
             // truncated.
-            pos += Encoding.Unicode.GetBytes(s.old_ImageName.PadRight(255, '\0'), 0, 255, buxx, pos);
-            pos += Encoding.Unicode.GetBytes(s.old_CommandLine.PadRight(255, '\0'), 0, 255, buxx, pos);
-            pos += Encoding.Unicode.GetBytes(s.old_CurDir.PadRight(255, '\0'), 0, 255, buxx, pos);
+            pos += Encoding.Unicode.GetBytes(s.old_ImageName.PadRight(255, '\0'), 0, 255, buffer, pos);
+            pos += Encoding.Unicode.GetBytes(s.old_CommandLine.PadRight(255, '\0'), 0, 255, buffer, pos);
+            pos += Encoding.Unicode.GetBytes(s.old_CurDir.PadRight(255, '\0'), 0, 255, buffer, pos);
 
-            pos += Encoding.Unicode.GetBytes(s.new_ImageName.PadRight(255, '\0'), 0, 255, buxx, pos);
-            pos += Encoding.Unicode.GetBytes(s.new_CommandLine.PadRight(255, '\0'), 0, 255, buxx, pos);
-            pos += Encoding.Unicode.GetBytes(s.new_CurDir.PadRight(255, '\0'), 0, 255, buxx, pos);
+            pos += Encoding.Unicode.GetBytes(s.new_ImageName.PadRight(255, '\0'), 0, 255, buffer, pos);
+            pos += Encoding.Unicode.GetBytes(s.new_CommandLine.PadRight(255, '\0'), 0, 255, buffer, pos);
+            pos += Encoding.Unicode.GetBytes(s.new_CurDir.PadRight(255, '\0'), 0, 255, buffer, pos);
 
             abuf = BitConverter.GetBytes(s.mode);
-            buxx[pos++] = abuf[0];
-            buxx[pos++] = abuf[1];
+            buffer[pos++] = abuf[0];
+            buffer[pos++] = abuf[1];
 
-            pos += Encoding.Unicode.GetBytes(s.reserved.PadRight(254, '\0'), 0, 254, buxx, pos);
+            pos += Encoding.Unicode.GetBytes(s.reserved.PadRight(254, '\0'), 0, 254, buffer, pos);
             // Skips the 2 padding bytes that make the record 3576 bytes long. The reader relies on
             // them.
             pos += 2;
         }
 
-        fstr.Write(buxx, 0, buxx.Length);
+        fstr.Write(buffer, 0, buffer.Length);
 
         fstr.Close();
     }
@@ -403,7 +403,7 @@ public class StructReader
             ssmaho_config.ssmahopath = Program.directory;
         }
 
-        this.m_locConfig = (ssmaho_config);
+        this.m_locConfig = ssmaho_config;
 
         ssmaho_config.pd_configuration = new patchdef_conf();
 
@@ -440,7 +440,7 @@ public class StructReader
     {
         this.filename = filename;
 
-        WriteAllToFile(m_locConfig.p_hooks, filename, m_locConfig.exefilename, (m_locConfig.pd_configuration));
+        WriteAllToFile(m_locConfig.p_hooks, filename, m_locConfig.exefilename, m_locConfig.pd_configuration);
 
         return true;
     }
