@@ -96,12 +96,12 @@ namespace SSMaHoGUI
 				m_data.CreateConfig(@"\ssmaho.config");
 			}
 
-			// Counts definitions with bit 1 of flag set. With none, every action that needs
+			// Counts active patch definitions. With none, every action that needs
 			// assignments stays disabled.
 			int counter = 0;
 			for (int i = 0; i < m_data.GetConfiguration().pd_configuration.defs.Length; i++)
 			{
-				if ((m_data.GetConfiguration().pd_configuration.defs[i].flag & 1) > 0)
+				if ((m_data.GetConfiguration().pd_configuration.defs[i].flag & (int)StructReader.PatchdefFlagSet.SS_PATCHDEF_FLAG_ACTIVE) > 0)
 					counter++;
 			}
 
@@ -188,8 +188,8 @@ namespace SSMaHoGUI
 			if (File.Exists(@"/ssmapatmp.config") == false) return;
 
 			frmAssign dia = new frmAssign(true);
-			Boolean b1, b2, b3;
-			b1 = b2 = b3 = false;
+			Boolean exeMatches, cmdMatches, dirMatches;
+			exeMatches = cmdMatches = dirMatches = false;
 
 			foreach (StructReader.processhooker ph in m_data.GetConfiguration().p_hooks)
 			{
@@ -197,21 +197,21 @@ namespace SSMaHoGUI
 				{
 					// A hook matches when each criterion it enforces is equal. A criterion it does
 					// not enforce always passes. The first active match fills the dialog.
-					b2 = b3 = b1 = false;
+					cmdMatches = dirMatches = exeMatches = false;
 					if (ph.old_ImageName == dia.stct.old_ImageName)
-						b1 = true;
+						exeMatches = true;
 					if (ph.old_CurDir == dia.stct.old_CurDir)
-						b3 = true;
+						dirMatches = true;
 					if (ph.old_CommandLine == dia.stct.old_CommandLine)
-						b2 = true;
+						cmdMatches = true;
 					if (ph.IsMustMatchEXE() == false)
-						b1 = true;
+						exeMatches = true;
 					if (ph.IsMustMatchCmd() == false)
-						b2 = true;
+						cmdMatches = true;
 					if (ph.IsMustMatchDir() == false)
-						b3 = true;
+						dirMatches = true;
 
-					if (b2 == true && b3 == true && b1 == true)
+					if (cmdMatches == true && dirMatches == true && exeMatches == true)
 					{
 						dia.stct = ph;
 						break;
