@@ -77,8 +77,7 @@ class OpenFile
         {
             if(!hlocal.Equals(IntPtr.Zero))
             {
-                IntPtr NULL = IntPtr.Zero;
-                if(!NULL.Equals(LocalFree(hlocal)))
+                if(!IntPtr.Zero.Equals(LocalFree(hlocal)))
                 {
                     throw new Win32Exception(Marshal.GetLastWin32Error());
                 }
@@ -107,8 +106,8 @@ class OpenFile
             if(s == null)
                 return IntPtr.Zero;
 
-            uint byteLength = (uint)s.Length;
-            uint totalNeeded = 2 * (1 + byteLength);
+            uint charCount = (uint)s.Length;
+            uint totalNeeded = 2 * (1 + charCount);
 
             IntPtr hlocal = AllocHLocal(totalNeeded);
             if(hlocal.Equals(IntPtr.Zero))
@@ -149,7 +148,7 @@ class OpenFile
 
         public override string ToString()
         {
-            return (Marshal.PtrToStringUni(stringPtr));
+            return Marshal.PtrToStringUni(stringPtr);
         }
 
         /// <summary>
