@@ -106,9 +106,7 @@ public class Process
         private static string GetString(byte[] aData, int Offset, int Length)
         {
             // Length is a byte count: the 520-byte name field yields its 260 chars.
-            String tString = System.Text.Encoding.Unicode.GetString(aData, Offset, Length);
-
-            return tString;
+            return System.Text.Encoding.Unicode.GetString(aData, Offset, Length);
         }
 
         private static void SetString(byte[] aData, int Offset, string Value)
@@ -232,16 +230,14 @@ public class Process
         {
             try
             {
-                PROCESSENTRY32 structsz = new PROCESSENTRY32();
-
-                byte[] aBuf = structsz.ToByteArray();
+                byte[] aBuf = new PROCESSENTRY32().ToByteArray();
                 int res = Process32First(handle, aBuf);
                 // Toolhelp returns 1 for success. The same buffer is reused, so every entry is
                 // parsed before the next call.
                 while(res == 1)
                 {
-                    PROCESSENTRY32 loc = new PROCESSENTRY32(aBuf);
-                    Process proc = new Process(new IntPtr((int)loc.PID), loc.Name, (int)loc.ThreadCount, (int)loc.BaseAddress);
+                    PROCESSENTRY32 entry = new PROCESSENTRY32(aBuf);
+                    Process proc = new Process(new IntPtr((int)entry.PID), entry.Name, (int)entry.ThreadCount, (int)entry.BaseAddress);
                     retval.Add(proc);
                     res = Process32Next(handle, aBuf);
                 }
