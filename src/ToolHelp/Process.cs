@@ -244,11 +244,12 @@ public class Process
             }
             catch(Exception e)
             {
-                CloseToolhelp32Snapshot(handle);
                 throw new Exception("Exception: " + e.Message);
             }
-
-            CloseToolhelp32Snapshot(handle);
+            finally
+            {
+                CloseToolhelp32Snapshot(handle);
+            }
 
             return (Process[])retval.ToArray(typeof(Process));
         }
